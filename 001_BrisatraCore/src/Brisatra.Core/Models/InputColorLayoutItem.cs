@@ -1,0 +1,19 @@
+using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Brisatra.Core.Constants;
+
+namespace Brisatra.Core.Models;
+
+/// <summary>
+/// Color picker input widget.
+/// </summary>
+public class InputColorLayoutItem : LayoutItemBase {
+  public override string Type => "input";
+
+  public override string WidgetType => "color";
+
+  /// <summary>Widget configuration; null when relying on schema defaults.</summary>
+  [JsonProperty("config", NullValueHandling = NullValueHandling.Ignore)]
+  public ColorWidgetConfig? Config { get; set; }
+}

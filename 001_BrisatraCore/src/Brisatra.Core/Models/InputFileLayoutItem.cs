@@ -1,0 +1,19 @@
+using System;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Brisatra.Core.Constants;
+
+namespace Brisatra.Core.Models;
+
+/// <summary>
+/// File-input widget.
+/// </summary>
+public class InputFileLayoutItem : LayoutItemBase {
+  public override string Type => "input";
+
+  public override string WidgetType => "file";
+
+  /// <summary>Per-instance widget configuration; null when relying on schema defaults.</summary>
+  [JsonProperty("config", NullValueHandling = NullValueHandling.Ignore)]
+  public FileInputWidgetConfig? Config { get; set; }
+}
