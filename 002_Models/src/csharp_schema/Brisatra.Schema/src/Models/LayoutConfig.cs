@@ -104,6 +104,17 @@ namespace Brisatra.Schema.Models
         [JsonProperty("position", DefaultValueHandling = DefaultValueHandling.Ignore)]
         public string Position { get; set; } = "center"; // "left", "center", "right"
     }
+
+    /// <summary>
+    /// Layout that renders groups within tabs
+    /// </summary>
+    public class TabbedLayoutConfig : LayoutConfigBase
+    {
+        public override string Type => "tabbed";
+
+        [JsonProperty("tabs")]
+        public List<TabConfig> Tabs { get; set; } = new List<TabConfig>();
+    }
     #endregion
 
     #region Common Structures
