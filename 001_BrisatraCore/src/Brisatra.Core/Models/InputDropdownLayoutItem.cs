@@ -2,6 +2,7 @@ using System;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Brisatra.Core.Constants;
+using Brisatra.Schema.Models;
 
 namespace Brisatra.Core.Models;
 
