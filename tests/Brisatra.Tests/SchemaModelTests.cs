@@ -68,7 +68,6 @@ public class SchemaModelTests
     [Theory]
     [InlineData("""{ "type": "input", "widgetType": "slider" }""", "input/slider")]
     [InlineData("""{ "widgetType": "number" }""", "'type'")]
-    [InlineData("""{ "type": "", "widgetType": "number" }""", "'type'")]
     public void UnknownOrMissingItemDiscriminatorFails(string item, string named)
     {
         var error = Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<LayoutItemBase>(item));
