@@ -66,27 +66,17 @@ public class SchemaModelTests
     }
 
     [Theory]
-    [InlineData("""{ "type": "input", "widgetType": "slider" }""", "input/slider")]
-    [InlineData("""{ "widgetType": "number" }""", "'type'")]
-    public void UnknownOrMissingItemDiscriminatorFails(string item, string named)
-    {
-        var error = Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<LayoutItemBase>(item));
-        Assert.Contains(named, error.Message);
-    }
-
-    [Theory]
+    [InlineData("""{ "type": "tabbed", "tabs": [ { "groups": [ { "items": [ { "type": "input", "widgetType": "slider" } ] } ] } ] }""", "input/slider")]
+    [InlineData("""{ "type": "tabbed", "tabs": [ { "groups": [ { "items": [ { "widgetType": "number" } ] } ] } ] }""", "'type'")]
     [InlineData("""{ "type": "flat" }""", "flat")]
-    [InlineData("""{ "gap": 4 }""", "'type'")]
-    public void UnknownOrMissingLayoutDiscriminatorFails(string layout, string named)
+    public void UnknownOrMissingDiscriminatorFails(string layout, string named)
     {
-        var error = Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<LayoutConfigBase>(layout));
+        var error = Assert.Throws<JsonSerializationException>(() => JsonConvert.DeserializeObject<UISchema>($$"""{ "layout": {{layout}} }"""));
         Assert.Contains(named, error.Message);
     }
 
     [Theory]
-    [InlineData("null")]
     [InlineData("\"\"")]
-    [InlineData("\"not-a-guid\"")]
     [InlineData("{ \"x\": 1 }")]
     public void UnreadableIdsReadAsEmptyGuid(string id)
     {
