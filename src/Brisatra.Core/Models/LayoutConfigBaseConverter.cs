@@ -23,20 +23,20 @@ public class LayoutConfigBaseConverter : JsonConverter<LayoutConfigBase> {
       LayoutConfigBase? existingValue, bool hasExistingValue,
       JsonSerializer serializer) {
     var obj = JObject.Load(reader);
-    string? t = obj["type"]?.Value<string>();
-    if (string.IsNullOrEmpty(t)) {
+    string? type = obj["type"]?.Value<string>();
+    if (string.IsNullOrEmpty(type)) {
       throw new JsonSerializationException(
           $"LayoutConfig discriminator fields are missing or empty. "
           + $"JSON: {obj.ToString()}");
     }
     LayoutConfigBase instance;
-    if (t == "tabbed")
+    if (type == "tabbed")
       instance = new TabbedLayoutConfig();
-    else if (t == "flat")
+    else if (type == "flat")
       instance = new FlatLayoutConfig();
     else
       throw new JsonSerializationException(
-          $"Unknown LayoutConfig variant: {t}. JSON: {obj.ToString()}");
+          $"Unknown LayoutConfig variant: {type}. JSON: {obj.ToString()}");
     serializer.Populate(obj.CreateReader(), instance);
     return instance;
   }

@@ -22,39 +22,39 @@ public class LayoutItemBaseConverter : JsonConverter<LayoutItemBase> {
       LayoutItemBase? existingValue, bool hasExistingValue,
       JsonSerializer serializer) {
     var obj = JObject.Load(reader);
-    string? t = obj["type"]?.Value<string>();
-    string? w = obj["widgetType"]?.Value<string>();
-    if (string.IsNullOrEmpty(t)) {
+    string? type = obj["type"]?.Value<string>();
+    string? widgetType = obj["widgetType"]?.Value<string>();
+    if (string.IsNullOrEmpty(type)) {
       throw new JsonSerializationException(
           $"LayoutItem discriminator 'type' is missing or empty. "
           + $"JSON: {obj.ToString()}");
     }
     LayoutItemBase instance;
-    if (t == "linebreak")
+    if (type == "linebreak")
       instance = new LineBreakLayoutItem();
-    else if (t == "input" && w == "number")
+    else if (type == "input" && widgetType == "number")
       instance = new InputNumberLayoutItem();
-    else if (t == "input" && w == "text")
+    else if (type == "input" && widgetType == "text")
       instance = new InputTextLayoutItem();
-    else if (t == "input" && w == "dropdown")
+    else if (type == "input" && widgetType == "dropdown")
       instance = new InputDropdownLayoutItem();
-    else if (t == "input" && w == "checkbox")
+    else if (type == "input" && widgetType == "checkbox")
       instance = new InputCheckboxLayoutItem();
-    else if (t == "input" && w == "file")
+    else if (type == "input" && widgetType == "file")
       instance = new InputFileLayoutItem();
-    else if (t == "input" && w == "color")
+    else if (type == "input" && widgetType == "color")
       instance = new InputColorLayoutItem();
-    else if (t == "output" && w == "text")
+    else if (type == "output" && widgetType == "text")
       instance = new OutputTextLayoutItem();
-    else if (t == "output" && w == "number")
+    else if (type == "output" && widgetType == "number")
       instance = new OutputNumberLayoutItem();
-    else if (t == "output" && w == "file")
+    else if (type == "output" && widgetType == "file")
       instance = new OutputFileLayoutItem();
-    else if (t == "output" && w == "chart")
+    else if (type == "output" && widgetType == "chart")
       instance = new OutputChartLayoutItem();
     else
       throw new JsonSerializationException(
-          $"Unknown LayoutItem variant: {t}/{w}. "
+          $"Unknown LayoutItem variant: {type}/{widgetType}. "
           + $"JSON: {obj.ToString()}");
     serializer.Populate(obj.CreateReader(), instance);
     return instance;
