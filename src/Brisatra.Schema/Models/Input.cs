@@ -18,7 +18,7 @@ namespace Brisatra.Schema.Models
         /// ID of parameter ID in script/host app (e.g., variable name)
         /// </summary>
         [Newtonsoft.Json.JsonProperty("nickname")]
-        public string? Nickname { get; set; } = null!;
+        public string? Nickname { get; set; }
         
         /// <summary>
         /// Parameter type (number, text, boolean, etc.)
@@ -30,7 +30,7 @@ namespace Brisatra.Schema.Models
         /// Parameter description
         /// </summary>
         [Newtonsoft.Json.JsonProperty("description")]
-        public string? Description { get; set; } = null!;
+        public string? Description { get; set; }
 
         /// <summary>
         /// Default value of the parameter

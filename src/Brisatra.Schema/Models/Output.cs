@@ -19,13 +19,13 @@ namespace Brisatra.Schema.Models
         /// ID of parameter in script/host app that provides the output data (e.g., variable name)
         /// </summary>
         [Newtonsoft.Json.JsonProperty("nickname")]
-        public string? Nickname { get; set; } = null!;
+        public string? Nickname { get; set; }
         
         /// <summary>
         /// Output description
         /// </summary>
         [Newtonsoft.Json.JsonProperty("description")]
-        public string? Description { get; set; } = null!;
+        public string? Description { get; set; }
 
         /// <summary>
         /// Output type (number, text, boolean, surface, etc.)
